@@ -1,0 +1,7 @@
+namespace Eka.Interfaces
+{
+    public interface IProxySettingsConsumer
+    {
+        void SetProxySettings(ProxySettings proxySettings);
+    }
+}

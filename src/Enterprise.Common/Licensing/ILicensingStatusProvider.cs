@@ -1,0 +1,9 @@
+namespace Enterprise.Common.Licensing
+{
+    using Eka.Interfaces.Licensing;
+
+    public interface ILicensingStatusProvider
+    {
+        LicensingStatusInfo GetLicensingStatusInfo();
+    }
+}

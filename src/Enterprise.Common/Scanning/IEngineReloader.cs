@@ -1,0 +1,7 @@
+namespace Enterprise.Common.Scanning
+{
+    public interface IEngineReloader
+    {
+        void Reload();
+    }
+}

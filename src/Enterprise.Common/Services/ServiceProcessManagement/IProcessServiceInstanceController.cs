@@ -1,0 +1,7 @@
+namespace Enterprise.Common.Services.ServiceProcessManagement
+{
+    public interface IProcessServiceInstanceController
+    {
+        void Reload(bool force);
+    }
+}

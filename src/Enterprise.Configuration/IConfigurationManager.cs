@@ -1,0 +1,10 @@
+namespace Enterprise.Configuration
+{
+    public interface IConfigurationManager
+    {
+        /// <summary>
+        /// Returns the stored configuration subset of type T.
+        /// </summary>
+        T Load<T>();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Enterprise.Configuration.Subsets.Ksn
+{
+    public interface IKsnSettings
+    {
+        bool UseCloud { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Enterprise.Configuration.Subsets.Miscellaneous
+{
+    public interface IProxyAuthenticationLoginSubset
+    {
+        string Value { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Enterprise.Configuration.Subsets.Miscellaneous
+{
+    public interface IProxyAuthenticationPasswordSubset
+    {
+        string Value { get; }
+    }
+}
