@@ -71,7 +71,7 @@ namespace Enterprise.Scanning.Common.Csv
 
         private string ParseUnquotedCell(CharEnumerator charEnumerator)
         {
-            return charEnumerator.ReadString(_unquotedCellEndChars, false);
+            return charEnumerator.ReadString(_unquotedCellEndChars, false).TrimEnd(' ');
         }
 
         private string ParseQuotedCell(CharEnumerator charEnumerator)
