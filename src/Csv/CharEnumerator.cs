@@ -19,14 +19,14 @@ namespace Enterprise.Scanning.Common.Csv
 
         public char Current
         {
-            get { return (char) _curent; }
+            get { return (char) _current; }
         }
 
         public bool IsEndOfStream
         {
             // Ends only when both the current and lookahead reads are -1, so the last real
             // character is still visible.
-            get { return _curent == InvalidReadValue && _next == InvalidReadValue; }
+            get { return _current == InvalidReadValue && _next == InvalidReadValue; }
         }
 
         public void MoveNext()
@@ -37,10 +37,10 @@ namespace Enterprise.Scanning.Common.Csv
             }
 
             // Counts a line at each line feed, so CRLF adds one line and a lone CR adds none.
-            _curent = _next;
+            _current = _next;
             _next = _streamReader.Read();
 
-            if (_curent == '\n')
+            if (_current == '\n')
             {
                 _lineNumber++;
             }
@@ -144,7 +144,7 @@ namespace Enterprise.Scanning.Common.Csv
 
         private const char DoubleQuoteCharacter = '"';
 
-        private int _curent = InvalidReadValue;
+        private int _current = InvalidReadValue;
         
         private int _next;
 
